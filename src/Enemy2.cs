@@ -47,8 +47,8 @@ public class Enemy2 : MonoBehaviour {
 		}
 		// Rivals stay frozen in the menu or when no race is playing.
 		if(GameController.GetInstance().isplayingScene == true && GameController.GetInstance().ismenuScene == false){
+			distance = Vector3.Distance(player.transform.position, gameObject.transform.position);
 			if(howtogo==1){
-				distance = Vector3.Distance(player.transform.position, gameObject.transform.position);
 				if(distance>6 && distance <10){				
 					rigidbody.MovePosition(rigidbody.position + speed * Time.deltaTime);
 					if(gameObject.name=="enemy2"){
@@ -98,8 +98,6 @@ public class Enemy2 : MonoBehaviour {
 					}				
 				}
 			}else{
-				// distance is only refreshed in the zig-zag branch, so this reads the value kept
-				// from the last frame that updated it.
 				if(distance <3){
 					gameObject.transform.Translate(new Vector3(2*Time.deltaTime,0,0));
 					gameObject.transform.rotation = Quaternion.Euler(0, 90, 0);
