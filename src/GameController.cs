@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// The race's state, read by the rival cars every frame; both flags stay false until the scene sets them.
 /// </summary>
