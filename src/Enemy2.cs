@@ -18,8 +18,8 @@ public class Enemy2 : MonoBehaviour {
 	private float zPosToGenerate;
 
 	/// <summary>
-	/// The lane is read once from the spawn position, so a car placed outside the three lane bands
-	/// gets neither flag and never zig-zags.
+	/// The lane is read from the spawn position, and again at each respawn, so a car placed
+	/// outside the three lane bands gets neither flag and never zig-zags.
 	/// </summary>
 	void Start () {
 		// Random.Range with ints excludes the upper bound, so this is 1 or 2: 1 zig-zags, 2 only
@@ -79,7 +79,7 @@ public class Enemy2 : MonoBehaviour {
 					// Past the outer lane edge the flag is cleared, so the car stops drifting
 					// sideways and drives straight.
 					if(gameObject.transform.position.z<=-0.5087804f){
-						wasonright = false;		
+						wasonleft = false;		
 						rigidbody.MovePosition(rigidbody.position + speed * Time.deltaTime);
 						if(gameObject.name=="enemy2"){
 							gameObject.transform.rotation = Quaternion.Euler(0, -90, 0);
@@ -88,7 +88,7 @@ public class Enemy2 : MonoBehaviour {
 						}
 					}
 					if(gameObject.transform.position.z>=0.4912196f){
-						wasonleft = false;
+						wasonright = false;
 						rigidbody.MovePosition(rigidbody.position + speed * Time.deltaTime);
 						if(gameObject.name=="enemy2"){
 							gameObject.transform.rotation = Quaternion.Euler(0, -90, 0);
@@ -108,6 +108,8 @@ public class Enemy2 : MonoBehaviour {
 			if (player.transform.position.x - gameObject.transform.position.x>0){	
 				gameObject.transform.position = new Vector3(player.transform.position.x+randomdistance,0,zPosToGenerate);
 				howtogo = Random.Range(1,3);
+				wasonright = zPosToGenerate>-0.5235386f && zPosToGenerate<=0.1161659f;
+				wasonleft = zPosToGenerate>0.1161659f && zPosToGenerate<0.5095677f;
 			}
 		}
 	}

@@ -31,7 +31,7 @@ public class RivalCarTests {
 		Assert.True(car.position.z > lanes[1]);
 		Assert.Equal(80f, car.rotation.eulerAngles.y);
 		for (int i = 0; i < 60; i++) Engine.Frame();
-		Assert.InRange(car.position.z, lanes[0], lanes[0] + 0.4f * Time.deltaTime);
+		Assert.InRange(car.position.z, 0.4912196f, 0.4912196f + 0.4f * Time.deltaTime);
 		Assert.Equal(90f, car.rotation.eulerAngles.y);
 	}
 
