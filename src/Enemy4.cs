@@ -12,8 +12,8 @@ public class Enemy4 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Only pushes forward, at speed 3, while within 3 units of the player; it never respawns.
-		float distdist = Vector3.Distance(Player.transform.position, gameObject.transform.position);
-		if(distdist<3){
+		float distance = Vector3.Distance(Player.transform.position, gameObject.transform.position);
+		if(distance<3){
 			gameObject.transform.Translate(new Vector3(3*Time.deltaTime,0,0));
 			gameObject.transform.rotation = Quaternion.Euler(0, 90, 0);
 		}
