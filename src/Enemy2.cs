@@ -99,7 +99,7 @@ public class Enemy2 : MonoBehaviour {
 				}
 			}else{
 				if(distance <3){
-					gameObject.transform.Translate(new Vector3(2*Time.deltaTime,0,0));
+					gameObject.transform.Translate(speed * Time.deltaTime);
 					gameObject.transform.rotation = Quaternion.Euler(0, 90, 0);
 				}	
 			}
